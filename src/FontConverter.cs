@@ -1,0 +1,37 @@
+using System;
+using System.Text;
+using UniConversion;
+using Microsoft.Office.Interop.Word;
+using Microsoft.Office.Core;
+
+namespace Myanmar3FontConvertionAddin
+{
+    class FontConverter
+    {
+        /// <summary>
+        /// Text is read, converted, written back, and only then given the Myanmar3 font. NameBi is
+        /// set as well so complex-script runs also use it.
+        /// </summary>
+        public static void ConvertForSelected(Microsoft.Office.Interop.Word.Application wordApp, UniConversion.Converter.ConvertOption option)
+        {
+        
+            string selectedStr = wordApp.ActiveDocument.Application.Selection.Text;
+            string convertedStr = Converter.Convert(selectedStr, option);
+            wordApp.ActiveDocument.Application.Selection.Text = convertedStr;
+            wordApp.ActiveDocument.Application.Selection.Font.Name = "Myanmar3";
+            wordApp.ActiveDocument.Application.Selection.Font.NameBi = "Myanmar3";
+        }
+
+        public static void ConvertForWhole(Microsoft.Office.Interop.Word.Application wordApp, UniConversion.Converter.ConvertOption option)
+        {
+
+            // The whole document goes through one string. Font names are set after the new text is
+            // in place.
+            string docText = wordApp.ActiveDocument.Content.Text;
+            string convertedStr = Converter.Convert(docText, option);
+            wordApp.ActiveDocument.Content.Text = convertedStr;
+            wordApp.ActiveDocument.Content.Font.Name = "Myanmar3";
+            wordApp.ActiveDocument.Content.Font.NameBi = "Myanmar3";
+        }
+    }
+}
