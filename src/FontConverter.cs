@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using UniConversion;
 using Microsoft.Office.Interop.Word;
-using Microsoft.Office.Core;
 
 namespace Myanmar3FontConvertionAddin
 {

@@ -75,12 +75,20 @@ namespace Myanmar3FontConvertionAddin
 
                 // officeApp must be a Word Application. Otherwise this cast throws
                 // InvalidCastException.
-                FontConverter.ConvertForWhole((Microsoft.Office.Interop.Word.Application)officeApp, option);
+                convert((Microsoft.Office.Interop.Word.Application)officeApp, option);
 
                 MessageBox.Show("Conversion Process is finished..!");
                 // Closing raises FormClosed, which ControlForm handles by disposing itself.
                 this.Close();
             }
+        }
+
+        /// <summary>
+        /// The one step that FontOptionForSelected does otherwise.
+        /// </summary>
+        protected virtual void convert(Microsoft.Office.Interop.Word.Application wordApp, UniConversion.Converter.ConvertOption option)
+        {
+            FontConverter.ConvertForWhole(wordApp, option);
         }
 
         protected override void Dispose(bool disposing)

@@ -78,15 +78,17 @@ namespace Myanmar3FontConvertionAddin
             // wdStory with wdMove puts the insertion point at the start of the document, without a
             // selection.
             object wdCharacter = Microsoft.Office.Interop.Word.WdUnits.wdStory;
+            // A match still pending from Find Next is found again from the start, not replaced there.
+            foundNext = false;
             wordApp.Selection.HomeKey(ref wdCharacter, ref wdForward);
 
-            do
+            // Each replace leaves foundNext false, so the next match is found before replacing it.
+            findNext(wordApp, findTxt);
+            while (foundNext)
             {
                 replace(wordApp, findTxt, replaceTxt);
-            } while (
-            (foundNext == true)
-            && (wordApp.Selection.Start > 1)
-            && (wordApp.Selection.End < (wordApp.ActiveDocument.Content.End - 1)));
+                findNext(wordApp, findTxt);
+            }
 
             // Leaves the insertion point back at the start of the document.
             wordApp.Selection.HomeKey(ref wdCharacter, ref wdForward);
