@@ -2,7 +2,6 @@
 // loads the add-in and is not to be had here: only the members that the add-in calls. The document
 // is one string whose paragraphs end in "\r", as Word's Content.Text is; positions are indices into
 // it, and each character carries its own font names.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
