@@ -18,7 +18,9 @@ static class Example
             return 2;
         }
         var word = new Application();
-        word.ActiveDocument.Content.Text = File.ReadAllText(args[1]).Replace("\r\n", "\n").Replace('\n', '\r');
+        string text = File.ReadAllText(args[1]).Replace("\r\n", "\n").Replace('\n', '\r');
+        // As in Word, the document's last paragraph ends in a mark too.
+        word.ActiveDocument.Content.Text = text.EndsWith("\r") ? text : text + "\r";
         if (args.Length == 4)
             word.Selection.SetRange(int.Parse(args[2]), int.Parse(args[3]));
 

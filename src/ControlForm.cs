@@ -78,8 +78,9 @@ namespace Myanmar3FontConvertionAddin
         // Event handler  for FormClosed Event
         private void childDialog_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Closing any child dialog disposes this host, so one ControlForm serves a single
-            // dialog. Create a new one per command.
+            // Closing any child dialog disposes it (a closed modal dialog is only hidden) and this
+            // host, so one ControlForm serves a single dialog. Create a new one per command.
+            ((Form)sender).Dispose();
             this.Dispose();
             this.Close();
         }

@@ -24,11 +24,18 @@ namespace Myanmar3FontConvertionAddin
         public static void ConvertForWhole(Microsoft.Office.Interop.Word.Application wordApp, UniConversion.Converter.ConvertOption option)
         {
 
-            // The whole document goes through one string. Font names are set after the new text is
-            // in place.
-            string docText = wordApp.ActiveDocument.Content.Text;
-            string convertedStr = Converter.Convert(docText, option);
-            wordApp.ActiveDocument.Content.Text = convertedStr;
+            // Each paragraph goes through its own string, without its mark, so tables and paragraph
+            // styles stay. One that the conversion leaves as it is is not written back, and keeps its
+            // pictures and run formatting. Font names are set after the new text is in place.
+            foreach (Paragraph paragraph in wordApp.ActiveDocument.Paragraphs)
+            {
+                Range range = paragraph.Range;
+                range.End = range.End - 1;
+                string paragraphText = range.Text;
+                string convertedStr = Converter.Convert(paragraphText, option);
+                if (convertedStr != paragraphText)
+                    range.Text = convertedStr;
+            }
             wordApp.ActiveDocument.Content.Font.Name = "Myanmar3";
             wordApp.ActiveDocument.Content.Font.NameBi = "Myanmar3";
         }

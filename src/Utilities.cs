@@ -5,12 +5,12 @@ namespace Myanmar3FontConvertionAddin
     class Utilities
     {
         //Myanmar3 Standard Unicode Range : 0x1000 ~ 0x109F
-        //For Checking whether a character is Burmese character (4096 ~ 4240 in Decimal)
+        //For Checking whether a character is Burmese character (4096 ~ 4255 in Decimal)
         public static bool isBurmeseChar(char aChar)
         {           
             // Both bounds are inclusive. The consonant, vowel, medial and killer helpers below all
             // test values inside this range.
-            if (aChar>=0x1000 & aChar <= 0x1090)
+            if (aChar>=0x1000 & aChar <= 0x109F)
                 return true;
             else
                 return false;

@@ -33,6 +33,34 @@ namespace Microsoft.Office.Interop.Word
 
         public Application Application { get; }
         public Range Content => new Range(this, 0, text.Length);
+
+        /// <summary>Each paragraph is found when it is reached, after the edits to those before it.</summary>
+        public IEnumerable<Paragraph> Paragraphs
+        {
+            get
+            {
+                for (int start = 0; start < text.Length; start = new Paragraph(this, start).Range.End)
+                    yield return new Paragraph(this, start);
+            }
+        }
+    }
+
+    public class Paragraph
+    {
+        readonly Document doc;
+        readonly int start;
+
+        internal Paragraph(Document doc, int start) { this.doc = doc; this.start = start; }
+
+        /// <summary>Runs to its "\r", which it takes in, or else to the document's end.</summary>
+        public Range Range
+        {
+            get
+            {
+                int mark = doc.text.IndexOf('\r', start);
+                return new Range(doc, start, mark < 0 ? doc.text.Length : mark + 1);
+            }
+        }
     }
 
     public class Range

@@ -27,7 +27,7 @@ public class JobTests
     [Fact]
     public void ConvertsTheWholeDocumentOnlyOnceATypeIsPicked()
     {
-        var word = Open(Zawgyi + "\r");
+        var word = Open(Zawgyi + "\r" + Zawgyi + "\r");
         string textBeforePicking = null;
         var messages = Dialog.Run(() => new ControlForm().showConverterForWholeDialog(word),
             dialog => dialog.Press("buttonX1"),
@@ -39,9 +39,9 @@ public class JobTests
             });
 
         Assert.Equal(new[] { "Please Select Font Type to be converted!", "Conversion Process is finished..!" }, messages);
-        Assert.Equal(Zawgyi + "\r", textBeforePicking);
+        Assert.Equal(Zawgyi + "\r" + Zawgyi + "\r", textBeforePicking);
         Word.Range content = word.ActiveDocument.Content;
-        Assert.Equal(Unicode + "\r", content.Text);
+        Assert.Equal(Unicode + "\r" + Unicode + "\r", content.Text);
         Assert.Equal("Myanmar3", content.Font.Name);
         Assert.Equal("Myanmar3", content.Font.NameBi);
     }
