@@ -15,7 +15,7 @@ namespace Myanmar3FontConvertionAddin
         static public void findNext(Microsoft.Office.Interop.Word.Application wordApp, string findTxt)
         {
             foundNext = false;                      
-            object curLoc = -1;
+            int curLoc = -1;
 
             //Get opened document text            
             string docText = wordApp.ActiveDocument.Content.Text;
@@ -27,16 +27,16 @@ namespace Myanmar3FontConvertionAddin
             curLoc = Searching.Search(docText, findTxt, curCursorLoc);
 
             // Indices into Content.Text are used directly as Word character positions in SetRange.
-            if ((int)curLoc > -1)
+            if (curLoc > -1)
             {
                 object wdLine = Microsoft.Office.Interop.Word.WdUnits.wdLine;
                 object wdMove =  System.Reflection.Missing.Value;
 
-                wordApp.Selection.SetRange((int)curLoc, (int)curLoc  + findTxt.Length);
+                wordApp.Selection.SetRange(curLoc, curLoc + findTxt.Length);
                 // HomeKey moves the insertion point to the start of the match's line and collapses
                 // the selection, so the range is set again afterwards.
                 wordApp.Selection.HomeKey(ref wdLine, ref wdMove); //Jump to the start of the line
-                wordApp.Selection.SetRange((int)curLoc, (int)curLoc + findTxt.Length);
+                wordApp.Selection.SetRange(curLoc, curLoc + findTxt.Length);
                 wordApp.Selection.Select();
                 foundNext = true;
             }
