@@ -74,13 +74,13 @@ namespace Myanmar3FontConvertionAddin
         static public void replaceAll(Microsoft.Office.Interop.Word.Application wordApp, string findTxt, string replaceTxt)
         {
             //Go to the document beginning
-            object wdForward = Microsoft.Office.Interop.Word.WdMovementType.wdMove;
+            object wdMove = Microsoft.Office.Interop.Word.WdMovementType.wdMove;
             // wdStory with wdMove puts the insertion point at the start of the document, without a
             // selection.
-            object wdCharacter = Microsoft.Office.Interop.Word.WdUnits.wdStory;
+            object wdStory = Microsoft.Office.Interop.Word.WdUnits.wdStory;
             // A match still pending from Find Next is found again from the start, not replaced there.
             foundNext = false;
-            wordApp.Selection.HomeKey(ref wdCharacter, ref wdForward);
+            wordApp.Selection.HomeKey(ref wdStory, ref wdMove);
 
             // Each replace leaves foundNext false, so the next match is found before replacing it.
             findNext(wordApp, findTxt);
@@ -91,7 +91,7 @@ namespace Myanmar3FontConvertionAddin
             }
 
             // Leaves the insertion point back at the start of the document.
-            wordApp.Selection.HomeKey(ref wdCharacter, ref wdForward);
+            wordApp.Selection.HomeKey(ref wdStory, ref wdMove);
         }       
     }
 }
